@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using TMPro;
 
 /// <summary>
 /// Filled by LevelesManger1. unLocked holds the saved LevelA flag for this button.
