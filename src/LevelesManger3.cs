@@ -23,9 +23,6 @@ public class LevelesManger3 : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // This clears every PlayerPrefs key in all chapters before the list is read. FillList then
-        // sees only missing keys, which read as 0.
-        deletall();
         FillList();
     }
     void FillList()
