@@ -90,28 +90,27 @@ public class WeaponsManager : MonoBehaviour
     {
         Invantory.SetActive(false);
          Joystik.SetActive(true);
-         // The minimap stays hidden after the inventory closes.
-         minimap.SetActive(false);
+         minimap.SetActive(true);
          Time.timeScale = 1;
     }
     public void SorryPopAcitve()
     {
-        Invantory.SetActive(true);
+        SorryPop.SetActive(true);
         Debug.Log("SorryPopAcitve");
     }
     public void SorryPopDeacitve()
     {
-        Invantory.SetActive(false);
+        SorryPop.SetActive(false);
     }
 
     public void SkippedPopAcitve()
     {
-        Invantory.SetActive(true);
+        SkippedPop.SetActive(true);
     }
 
     public void SkkepedPopDeacitve()
     {
-        Invantory.SetActive(false);
+        SkippedPop.SetActive(false);
     }
 
     public void Saveadsnump() 
