@@ -64,9 +64,9 @@ public class GameMan : MonoBehaviour
         DaimondText2.text = "" + DaimondScore;
         CupaText2.text = "" + CupaScore;
 
-        // star1 turns on while the score is still 0, star2 at 20, star3 at 40. Nothing here turns
+        // star1 turns on above 0, star2 at 20, star3 at 40. Nothing here turns
         // a star off, so a star stays lit once reached.
-        if (ManyScore == 0)
+        if (ManyScore > 0)
         {
             star1.SetActive(true);
         }
@@ -169,6 +169,10 @@ public class GameMan : MonoBehaviour
 
     public void ShowIntetitial()
     {
+        if (Advertisement.IsReady("video"))
+        {
+            Advertisement.Show("video");
+        }
     }
 
 }
