@@ -8,9 +8,9 @@ using UnityEngine.UI;
 string number = Scenes.Number(args.Length > 1 ? args[1] : "");
 
 Scenes.Load("StarMenu");
-Click(GameObject.Find("ToScneLevels" + number));
+Scenes.Click(GameObject.Find("ToScneLevels" + number).GetComponent<Button>());
 ShowMenu();
-Click(GameObject.Find("Specer").transform.GetChild(0).gameObject);
+Scenes.Click(GameObject.Find("Specer").transform.GetChild(0).GetComponent<Button>());
 for (int frame = 0; frame < float.Parse(args[0]) * 10; frame++) EngineLoop.Frame(0.1f);
 
 var win = GameObject.Find("Finish").GetComponent<TriggerWin>();
@@ -22,19 +22,13 @@ typeof(GameMan).GetMethod("ToScneLevels" + number).Invoke(gameMan, null);
 EngineLoop.Frame(0);
 ShowMenu();
 
-static void Click(GameObject button)
-{
-    EngineLoop.Click(button.GetComponent<Button>());
-    EngineLoop.Frame(0);
-}
-
 static void ShowMenu()
 {
     Transform specer = GameObject.Find("Specer").transform;
     for (int i = 0; i < specer.childCount; i++)
     {
         dynamic level = specer.GetChild(i).GetComponent<MonoBehaviour>();
-        int stars = (level.Star1.activeSelf ? 1 : 0) + (level.Star2.activeSelf ? 1 : 0) + (level.Star3.activeSelf ? 1 : 0);
+        int stars = Scenes.Stars(specer.GetChild(i));
         bool clickable = specer.GetChild(i).GetComponent<Button>().interactable;
         Console.WriteLine($"level {level.LevelText.text}: {(clickable ? "clickable" : "locked")}, {stars} stars");
     }

@@ -21,6 +21,20 @@ public static class Scenes
         EngineLoop.Frame(0);
     }
 
+    /// <summary>A player's click, then the frame in which a scene it loads starts.</summary>
+    public static void Click(Button button)
+    {
+        EngineLoop.Click(button);
+        EngineLoop.Frame(0);
+    }
+
+    /// <summary>How many stars a chapter menu's level button shows.</summary>
+    public static int Stars(Component levelButton)
+    {
+        dynamic button = levelButton.GetComponent<MonoBehaviour>();
+        return (button.Star1.activeSelf ? 1 : 0) + (button.Star2.activeSelf ? 1 : 0) + (button.Star3.activeSelf ? 1 : 0);
+    }
+
     /// <summary>The chapter's number in class, tag and scene names: "" for the main chapter, 1 to 4 for A to D.</summary>
     public static string Number(string letter) => letter == "" ? "" : "" + ("ABCD".IndexOf(letter) + 1);
 

@@ -31,18 +31,9 @@ public abstract class GameTest
 
     protected static Button LevelButton(int level) => GameObject.Find("Specer").transform.GetChild(level - 1).GetComponent<Button>();
 
-    protected static int Stars(int level)
-    {
-        dynamic button = LevelButton(level).GetComponent<MonoBehaviour>();
-        return (button.Star1.activeSelf ? 1 : 0) + (button.Star2.activeSelf ? 1 : 0) + (button.Star3.activeSelf ? 1 : 0);
-    }
+    protected static int Stars(int level) => Scenes.Stars(LevelButton(level));
 
-    /// <summary>A click, then the frame in which a scene it loads starts.</summary>
-    protected static void Click(Button button)
-    {
-        EngineLoop.Click(button);
-        EngineLoop.Frame(0);
-    }
+    protected static void Click(Button button) => Scenes.Click(button);
 
     protected static Collider Stranger() => new GameObject("Rock").AddComponent<Collider>();
 
