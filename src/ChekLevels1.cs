@@ -159,14 +159,14 @@ public class ChekLevels1 : MonoBehaviour
 
 
         // Written every frame as a bracket, not the raw score: 5 stores 10, 25 stores 20 and 45
-        // stores 40. The checks run in ascending order, so the highest match wins. A score of 0
-        // writes nothing. The key, such as LevelA3_ManyScore, must match the one the level menu
-        // reads.
-        if (gamm.ManyScore > 0)
+        // stores 40. The checks run in ascending order, so the highest match wins. A score of 0, or
+        // a tier not above the stored one, writes nothing. The key, such as LevelA3_ManyScore, must
+        // match the one the level menu reads.
+        if (gamm.ManyScore > 0 && PlayerPrefs.GetInt($"{sceneName}_ManyScore") < 10)
         {
             PlayerPrefs.SetInt($"{sceneName}_ManyScore", 10);
         }
-        if (gamm.ManyScore >= 20)
+        if (gamm.ManyScore >= 20 && PlayerPrefs.GetInt($"{sceneName}_ManyScore") < 20)
         {
             PlayerPrefs.SetInt($"{sceneName}_ManyScore", 20);
         }

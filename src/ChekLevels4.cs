@@ -146,14 +146,15 @@ public class ChekLevels4 : MonoBehaviour
     void Update()
     {
         // Tiers are checked in rising order, so the last match wins. A score of 25 writes 10 and
-        // then 20, leaving 20. A score of zero or less writes nothing.
-        if (gamm.ManyScore > 0)
+        // then 20, leaving 20. A score of zero or less, or a tier not above the saved one, writes
+        // nothing.
+        if (gamm.ManyScore > 0 && PlayerPrefs.GetInt($"{ sceneName}_ManyScore") < 10)
         {
             // The key is the scene name plus _ManyScore, such as LevelD3_ManyScore. The menu shows
             // 10, 20 and 40 as one, two or three stars.
             PlayerPrefs.SetInt($"{ sceneName}_ManyScore", 10);
         }
-        if (gamm.ManyScore >= 20)
+        if (gamm.ManyScore >= 20 && PlayerPrefs.GetInt($"{ sceneName}_ManyScore") < 20)
         {
             PlayerPrefs.SetInt($"{ sceneName}_ManyScore", 20);
         }

@@ -27,6 +27,21 @@ public class ChapterTests : GameTest
         Assert.Equal("Level" + letter + "2", ActiveScene);
     }
 
+    [Theory]
+    [InlineData("")]
+    [InlineData("A")]
+    [InlineData("B")]
+    [InlineData("C")]
+    [InlineData("D")]
+    public void ReplayWonWithFewerCoinsKeepsTheLevelsBestTier(string letter)
+    {
+        Scenes.Load("Level" + letter + "1");
+        Win(150);
+        Scenes.Load("Level" + letter + "1");
+        Win(90);
+        Assert.Equal(40, PlayerPrefs.GetInt("Level" + letter + "1_ManyScore"));
+    }
+
     [Fact]
     public void OpeningChapterCMenuKeepsAnotherChaptersProgress()
     {
