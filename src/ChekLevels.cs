@@ -151,21 +151,21 @@ public class ChekLevels : MonoBehaviour
     void Update()
     {
        // oyunda kaç para biriktirdimize gore yıldızı verdim 
-        if (gamm.ManyScore > 0 && PlayerPrefs.GetInt(sceneName.ToString() + "_ManyScore") < 10)
+        if (gamm.ManyScore > 0 && PlayerPrefs.GetInt(sceneName + "_ManyScore") < 10)
         {
             // This runs every frame, and the checks below overwrite it: 25 coins ends as 20, and
             // 45 ends as 40. Zero coins writes nothing and keeps the old value.
-            PlayerPrefs.SetInt(sceneName.ToString() + "_ManyScore", 10);
+            PlayerPrefs.SetInt(sceneName + "_ManyScore", 10);
         }
          // A tier is written only above the stored one, so a replay with fewer coins keeps a higher
          // one.
-         if(gamm.ManyScore >= 20 && PlayerPrefs.GetInt(sceneName.ToString() + "_ManyScore") < 20)
+         if(gamm.ManyScore >= 20 && PlayerPrefs.GetInt(sceneName + "_ManyScore") < 20)
         {
-            PlayerPrefs.SetInt(sceneName.ToString() + "_ManyScore", 20);
+            PlayerPrefs.SetInt(sceneName + "_ManyScore", 20);
         }
          if (gamm.ManyScore >= 40)
         {
-            PlayerPrefs.SetInt(sceneName.ToString() + "_ManyScore", 40);
+            PlayerPrefs.SetInt(sceneName + "_ManyScore", 40);
         }
     }
 }

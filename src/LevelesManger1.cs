@@ -35,7 +35,7 @@ public class LevelesManger1 : MonoBehaviour
     {
         foreach (var item in LevelList)
         {
-            GameObject newButton = Instantiate(levelButton1) as GameObject;
+            GameObject newButton = Instantiate(levelButton1);
             LevelButton1 button = newButton.GetComponent<LevelButton1>();
 
             button.LevelText.text = item.LevelText;

@@ -30,7 +30,7 @@ public class LevelesManger2 : MonoBehaviour
         foreach (var item in LevelList)
         {
             // ... Получаем кнопку...
-            GameObject newbutten = Instantiate(levelButton2) as GameObject;
+            GameObject newbutten = Instantiate(levelButton2);
             LevelButton2 button = newbutten.GetComponent<LevelButton2>();
             button.LevelText.text = item.LevelText;
             // The button text is the level number, so text 3 reads key LevelB3. The same text

@@ -30,7 +30,7 @@ public class LevelesManger3 : MonoBehaviour
         foreach (var item in LevelList)
         {
             // ... Получаем кнопку...
-            GameObject newbutten = Instantiate(levelButton3) as GameObject;
+            GameObject newbutten = Instantiate(levelButton3);
             LevelButton3 button = newbutten.GetComponent<LevelButton3>();
             button.LevelText.text = item.LevelText;
             // The button text is the level number, so text 3 reads key LevelC3. The same text

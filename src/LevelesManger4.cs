@@ -30,7 +30,7 @@ public class LevelesManger4 : MonoBehaviour
         foreach (var item in LevelList)
         {
             // ... Получаем кнопку...
-            GameObject newbutten = Instantiate(levelButton4) as GameObject;
+            GameObject newbutten = Instantiate(levelButton4);
             LevelButton4 button = newbutten.GetComponent<LevelButton4>();
             button.LevelText.text = item.LevelText;
             // The button text is the level number, so text 3 reads key LevelD3. The same text
