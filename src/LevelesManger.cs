@@ -44,7 +44,7 @@ public class LevelesManger : MonoBehaviour
             }
             button.unLocked = level.UnLocked;
             button.GetComponent<Button>().interactable = level.IsInteractable;
-            button.GetComponent<Button>().onClick.AddListener(() => lodedLevels("Level" + button.LevelText.text));
+            button.GetComponent<Button>().onClick.AddListener(() => LoadLevel("Level" + button.LevelText.text));
             // These thresholds match the 10/20/40 tiers ChekLevels stores: 10 shows one star, 20
             // two, 40 three.
             if(PlayerPrefs.GetInt("Level" + button.LevelText.text + "_ManyScore") > 0)
@@ -83,7 +83,7 @@ public class LevelesManger : MonoBehaviour
     {
         PlayerPrefs.DeleteAll();
     }
-    private void lodedLevels(string value)
+    private void LoadLevel(string value)
     {
         LoadedImage.SetActive(true);
         SceneManager.LoadScene(value);

@@ -53,7 +53,7 @@ public class LevelesManger1 : MonoBehaviour
             button.GetComponent<Button>().interactable = item.IsInteractable;
             // The lambda captures this iteration's button, so each click loads its own LevelA
             // scene.
-            button.GetComponent<Button>().onClick.AddListener(() => lodedLevels("LevelA" + button.LevelText.text));
+            button.GetComponent<Button>().onClick.AddListener(() => LoadLevel("LevelA" + button.LevelText.text));
           
        
             // Reads the bracket stored by ChekLevels1: 10 lights one star, 20 lights two and 40
@@ -91,9 +91,9 @@ public class LevelesManger1 : MonoBehaviour
 
     void Saveall()
     {
-        GameObject[] levelButttons = GameObject.FindGameObjectsWithTag("LevelButton1");
+        GameObject[] levelButtons = GameObject.FindGameObjectsWithTag("LevelButton1");
 
-        foreach (GameObject levelbtn in levelButttons)
+        foreach (GameObject levelbtn in levelButtons)
         {
             LevelButton1 LB1 = levelbtn.GetComponent<LevelButton1>();
 
@@ -113,7 +113,7 @@ public class LevelesManger1 : MonoBehaviour
     }
 
 
-    void lodedLevels(string value)
+    void LoadLevel(string value)
     {
         SceneManager.LoadScene(value);
     }

@@ -30,8 +30,8 @@ public class LevelesManger2 : MonoBehaviour
         foreach (var item in LevelList)
         {
             // ... Получаем кнопку...
-            GameObject newbutten = Instantiate(levelButton2);
-            LevelButton2 button = newbutten.GetComponent<LevelButton2>();
+            GameObject newButton = Instantiate(levelButton2);
+            LevelButton2 button = newButton.GetComponent<LevelButton2>();
             button.LevelText.text = item.LevelText;
             // The button text is the level number, so text 3 reads key LevelB3. The same text
             // forms the scene name loaded on click.
@@ -45,7 +45,7 @@ public class LevelesManger2 : MonoBehaviour
             button.unLocked = item.UnLocked;
             button.GetComponent<Button>().interactable = item.IsInteractable;
             // The lambda captures this iteration's button, so each button loads its own level.
-            button.GetComponent<Button>().onClick.AddListener(() => lodedLevels("LevelB" + button.LevelText.text));
+            button.GetComponent<Button>().onClick.AddListener(() => LoadLevel("LevelB" + button.LevelText.text));
 
             // A missing key reads as 0 and shows no star. A value of 10 shows one star, 20 shows
             // two and 40 shows three.
@@ -61,7 +61,7 @@ public class LevelesManger2 : MonoBehaviour
             {
                 button.Star3.SetActive(true);
             }
-            newbutten.transform.SetParent(Specer);
+            newButton.transform.SetParent(Specer);
 
         }
         // This runs after every button exists so the tag search finds them. Each button tagged
@@ -85,7 +85,7 @@ public class LevelesManger2 : MonoBehaviour
         PlayerPrefs.DeleteAll();
     }
 
-    void lodedLevels(string value)
+    void LoadLevel(string value)
     {
         SceneManager.LoadScene(value);
     }

@@ -30,8 +30,8 @@ public class LevelesManger3 : MonoBehaviour
         foreach (var item in LevelList)
         {
             // ... Получаем кнопку...
-            GameObject newbutten = Instantiate(levelButton3);
-            LevelButton3 button = newbutten.GetComponent<LevelButton3>();
+            GameObject newButton = Instantiate(levelButton3);
+            LevelButton3 button = newButton.GetComponent<LevelButton3>();
             button.LevelText.text = item.LevelText;
             // The button text is the level number, so text 3 reads key LevelC3. The same text
             // forms the scene name loaded on click.
@@ -45,7 +45,7 @@ public class LevelesManger3 : MonoBehaviour
             button.unLocked = item.UnLocked;
             button.GetComponent<Button>().interactable = item.IsInteractable;
             // The lambda captures this iteration's button, so each button loads its own level.
-            button.GetComponent<Button>().onClick.AddListener(() => lodedLevels($"LevelC{button.LevelText.text}"));
+            button.GetComponent<Button>().onClick.AddListener(() => LoadLevel($"LevelC{button.LevelText.text}"));
 
 
             // A missing key reads as 0 and shows no star. A value of 10 shows one star, 20 shows
@@ -62,7 +62,7 @@ public class LevelesManger3 : MonoBehaviour
             {
                 button.Star3.SetActive(true);
             }
-            newbutten.transform.SetParent(Specer);
+            newButton.transform.SetParent(Specer);
 
         }
         // This runs after every button exists so the tag search finds them. Each button tagged
@@ -86,7 +86,7 @@ public class LevelesManger3 : MonoBehaviour
         PlayerPrefs.DeleteAll();
     }
 
-    void lodedLevels(string value)
+    void LoadLevel(string value)
     {
         SceneManager.LoadScene(value);
     }
